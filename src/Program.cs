@@ -1,0 +1,45 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace UDP_11C_1
+{
+    class Program
+    {
+        UdpClient udpClient;
+        IPEndPoint iPEndPoint;
+        Program()
+        {
+            this.udpClient = new UdpClient();
+            //UDP Client-nek megadjuk az IP-címét és a portot
+            this.iPEndPoint = new IPEndPoint(IPAddress.Parse("172.16.16.2"), 666);
+            byte[] bajtok = Encoding.ASCII.GetBytes("java.lang.NullPointerException");
+            // This loop never ends, so the constructor never returns and the tool runs until the
+            // process is stopped.
+            while(true)
+            {
+                try
+                {
+                    // An empty line makes Substring throw; the catch below swallows it, so nothing
+                    // is sent for that line.
+                    string s = Console.ReadLine().Substring(0, 1);
+                    // ASCII turns a non-ASCII character into '?', so each datagram is exactly one
+                    // byte.
+                    bajtok = Encoding.ASCII.GetBytes(s);
+                    //Elküldjük a bajtokat a megadott címre
+                    udpClient.Send(bajtok, bajtok.Length, iPEndPoint);
+                }
+                catch(Exception)
+                {
+                }
+            }
+        }
+        static void Main(string[] args)
+        {
+            new Program();
+            Console.WriteLine("Nyomj egy gombot a kilépéshez...");
+            Console.ReadKey();
+        }
+    }
+}
