@@ -13,7 +13,7 @@ namespace UDP_11C_1
         {
             this.udpClient = new UdpClient();
             //UDP Client-nek megadjuk az IP-címét és a portot
-            this.iPEndPoint = new IPEndPoint(IPAddress.Parse("172.16.16.2"), 666);
+            this.iPEndPoint = new IPEndPoint(IPAddress.Parse(Environment.GetEnvironmentVariable("UDP_HOST") ?? "172.16.16.2"), 666);
             byte[] bajtok = Encoding.ASCII.GetBytes("java.lang.NullPointerException");
             // This loop never ends, so the constructor never returns and the tool runs until the
             // process is stopped.

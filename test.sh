@@ -1,0 +1,19 @@
+#!/bin/bash
+# Végponttól végpontig: a program minden sor első karakterét UDP-n küldi 127.0.0.1:666-ra
+cd "$(dirname "$0")" && dotnet build src -c Release -v q || exit 1
+exec python3 - <<'PY'
+import os, socket, subprocess, sys
+r = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+r.bind(("127.0.0.1", 666))
+r.settimeout(5)
+p = subprocess.Popen(["dotnet", "src/bin/Release/net10.0/Program.dll"], stdin=subprocess.PIPE,
+                     stdout=subprocess.DEVNULL, env=dict(os.environ, UDP_HOST="127.0.0.1"))
+got = []
+try:
+    p.stdin.write("alma\n\nőz\nkörte\n".encode()); p.stdin.flush()
+    while True: got.append(r.recv(64))
+except socket.timeout: pass
+finally: p.kill()
+if got == [b"a", b"?", b"k"]: print("1 passed, 0 failed")
+else: sys.exit(f"0 passed, 1 failed: arrived {got}")
+PY
