@@ -15,15 +15,17 @@ namespace UDP_11C_1
             //UDP Client-nek megadjuk az IP-címét és a portot
             this.iPEndPoint = new IPEndPoint(IPAddress.Parse(Environment.GetEnvironmentVariable("UDP_HOST") ?? "172.16.16.2"), 666);
             byte[] bajtok = Encoding.ASCII.GetBytes("java.lang.NullPointerException");
-            // This loop never ends, so the constructor never returns and the tool runs until the
-            // process is stopped.
+            // The loop ends when standard input ends (ReadLine gives null); until then the tool
+            // keeps reading.
             while(true)
             {
                 try
                 {
                     // An empty line makes Substring throw; the catch below swallows it, so nothing
                     // is sent for that line.
-                    string s = Console.ReadLine().Substring(0, 1);
+                    string sor = Console.ReadLine();
+                    if (sor == null) break;
+                    string s = sor.Substring(0, 1);
                     // ASCII turns a non-ASCII character into '?', so each datagram is exactly one
                     // byte.
                     bajtok = Encoding.ASCII.GetBytes(s);
@@ -39,7 +41,8 @@ namespace UDP_11C_1
         {
             new Program();
             Console.WriteLine("Nyomj egy gombot a kilépéshez...");
-            Console.ReadKey();
+            if (!Console.IsInputRedirected)
+                Console.ReadKey();
         }
     }
 }
